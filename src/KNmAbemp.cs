@@ -161,22 +161,11 @@ namespace KNmAbempBD
                     return result;
                 }
             }
-            catch (TimeoutException)
+            catch (TimeoutException ex)
             {
-                // A timeout gets the same single reconnect-and-retry as a connection failure. If
-                // the first attempt reached the server, the update may be applied twice.
-                InicializaServer();
-
-                result = com.AS_ApplyUpdates(ProviderName, Delta, MaxErrors, out ErrorCount, ref OwnerData);
-
-                if (result == null)
-                {
-                    return DBNull.Value;
-                }
-                else
-                {
-                    return result;
-                }
+                // A timeout is not retried: the first attempt may have reached the server, and
+                // sending the update again could apply it twice.
+                throw new COMException(ex.GetType().FullName + Message);
             }
             catch (System.Exception ex)
             {
@@ -500,19 +489,18 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                // A connection failure or timeout during login is not raised. The method returns 0
+                // A connection failure or timeout during login is not raised. The method returns 1
                 // with the exception text as the error and the output set to 0 rather than an
-                // array. Callers, including InicializaServer, only treat a result of 1 as failure,
-                // so this case passes as not-1.
+                // array, so callers, including InicializaServer, see it as a failed login.
                 p_data_out = 0;
                 p_txtError = ex.Message;
-                return 0;
+                return 1;
             }
             catch (TimeoutException ex)
             {
                 p_data_out = 0;
                 p_txtError = ex.Message;
-                return 0;
+                return 1;
             }
             catch (System.Exception ex)
             {
@@ -763,9 +751,9 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException)
             {
-                // EjecutarSQL is the only custom method that reconnects and retries, both on
-                // connection failure and on timeout. Whatever the statement changes may be applied
-                // twice if the first call reached the server.
+                // EjecutarSQL is the only custom method that reconnects and retries, on
+                // connection failure only. A timeout is not retried, since the first call may have
+                // reached the server and run the statement.
                 InicializaServer();
                 object[] parametros;
                 parametros = (object[])pDataIN;
@@ -774,15 +762,9 @@ namespace KNmAbempBD
                 pDataOUT = datou;
                 return resul;
             }
-            catch (TimeoutException)
+            catch (TimeoutException ex)
             {
-                InicializaServer();
-                object[] parametros;
-                parametros = (object[])pDataIN;
-                var resul = com.EjecutarSQL(parametros, out object[] datou, out pStError);
-
-                pDataOUT = datou;
-                return resul;
+                throw new COMException(ex.GetType().FullName + "  " + Message);
             }
             catch (System.Exception ex)
             {
@@ -804,8 +786,12 @@ namespace KNmAbempBD
         {
             g_valueA = valueA;
             g_valueB = valueB;
-            // Each call replaces the channel without closing the previous one. The two values are
-            // kept so that InicializaServer can rebuild the channel later.
+            // Each call aborts the previous channel before replacing it. The two values are kept
+            // so that InicializaServer can rebuild the channel later.
+            if (com != null)
+            {
+                ((IClientChannel)com).Abort();
+            }
             com = new KactusDiscovery.ServiceWrapper<IServerContract>(valueA, valueB).Channel;
         }
 

@@ -69,6 +69,11 @@ namespace KNmAbempBD.Tests
             Assert.Equal(new byte[] { 1, 2, 3 }, abemp.AS_GetRecords("Empleados", -1, out int registros, 0, null, ref parametros, ref ownerData));
             Assert.Equal(1, registros);
             Assert.Equal("", parametros);
+
+            // Tras un timeout la actualizacion no se reenvia, pues pudo aplicarse ya
+            ReiniciaServidor();
+            var ex = Assert.Throws<COMException>(() => abemp.AS_ApplyUpdates("Empleados", new byte[] { 5 }, 0, out _, ref ownerData));
+            Assert.Contains("El tiempo de inactividad ha sido superado", ex.Message);
         }
 
         [Fact]
@@ -134,6 +139,10 @@ namespace KNmAbempBD.Tests
             Assert.Equal(0, abemp.EjecutarSQL(new object[] { "SP_ASISTENCIA", 5, "x" }, out object salida, out string error));
             Assert.Equal(new object[] { "01", "SP_ASISTENCIA", 2 }, (object[])salida);
             Assert.Equal("", error);
+
+            ReiniciaServidor();
+            var ex = Assert.Throws<COMException>(() => abemp.EjecutarSQL(new object[] { "SP_ASISTENCIA" }, out _, out _));
+            Assert.Contains("El tiempo de inactividad ha sido superado", ex.Message);
         }
 
         [Fact]

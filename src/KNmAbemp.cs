@@ -448,7 +448,7 @@ namespace KNmAbempBD
             Set_Appserver(g_valueA, g_valueB);
             // Reconnects by rebuilding the channel from the stored server values and logging in
             // again with the last login input. A login result of 1 is raised as a COMException
-            // carrying the server's error text, so the retry that follows in the caller never
+            // carrying the login's error text, so the retry that follows in the caller never
             // runs. If Set_Appserver or ProgramLogin were never called, the stored values are null
             // and the rebuild and login run with nulls.
             if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror)==1)

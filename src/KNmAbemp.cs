@@ -270,8 +270,7 @@ namespace KNmAbempBD
 
             try
             {
-                var Result = com.AS_DataRequest(ProviderName, parametros);
-                return Result;
+                return com.AS_DataRequest(ProviderName, parametros);
             }
             catch (System.ServiceModel.FaultException ex)
             {
@@ -281,8 +280,7 @@ namespace KNmAbempBD
             {
                 // Only a connection failure triggers a reconnect and one retry.
                 InicializaServer();
-                var Result = com.AS_DataRequest(ProviderName, parametros);
-                return Result;
+                return com.AS_DataRequest(ProviderName, parametros);
             }
             catch (TimeoutException ex)
             {
@@ -304,8 +302,7 @@ namespace KNmAbempBD
         {
             try
             {
-                var resul = com.AS_GetProviderNames();
-                return resul;
+                return com.AS_GetProviderNames();
             }
             catch (System.ServiceModel.FaultException ex)
             {
@@ -316,8 +313,7 @@ namespace KNmAbempBD
                 // A connection failure reconnects and retries once. A timeout is reported as a
                 // session expiry.
                 InicializaServer();
-                var resul = com.AS_GetProviderNames();
-                return resul;
+                return com.AS_GetProviderNames();
             }
             catch (TimeoutException ex)
             {
@@ -339,8 +335,7 @@ namespace KNmAbempBD
         {
             try
             {
-                var result = com.AS_GetParams(ProviderName, ref OwnerData);
-                return result;
+                return com.AS_GetParams(ProviderName, ref OwnerData);
             }
             catch (System.ServiceModel.FaultException ex)
             {
@@ -351,8 +346,7 @@ namespace KNmAbempBD
                 // A connection failure reconnects and retries once. A timeout is reported as a
                 // session expiry.
                 InicializaServer();
-                var result = com.AS_GetParams(ProviderName, ref OwnerData);
-                return result;
+                return com.AS_GetParams(ProviderName, ref OwnerData);
             }
             catch (TimeoutException ex)
             {
@@ -376,8 +370,7 @@ namespace KNmAbempBD
         {
             try
             {
-                var Result = com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
-                return Result;
+                return com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
 
             }
             catch (System.ServiceModel.FaultException ex)
@@ -390,8 +383,7 @@ namespace KNmAbempBD
                 // the first call had already arrived.
                 InicializaServer();
 
-                var Result = com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
-                return Result;
+                return com.AS_RowRequest(ProviderName, Row, RequestType, ref OwnerData);
             }
             catch (TimeoutException ex)
             {
@@ -562,9 +554,7 @@ namespace KNmAbempBD
         {
             try
             {
-                var Fecha = com.BuscarFechaServidor();
-
-                return Fecha;
+                return com.BuscarFechaServidor();
             }
             catch (System.ServiceModel.FaultException ex)
             {
@@ -674,9 +664,7 @@ namespace KNmAbempBD
                 // The layout of the input array is the seven-field order listed in the summary
                 // above.
                 parametros = (object[])pDataIN;
-                var resul = com.GenerarRMT(parametros);
-
-                return resul;
+                return com.GenerarRMT(parametros);
             }
             catch (System.ServiceModel.FaultException ex)
             {

@@ -201,9 +201,9 @@ namespace KNmAbempBD
             }
 
             object[] Parameters;
-            // The DBNull test adds nothing here, because DBNull is never an object[]. Any scalar
-            // value is wrapped in a one-element array to match the contract's object[] parameter.
-            if (Params is object[] && !(Params is DBNull))
+            // Any scalar value is wrapped in a one-element array to match the contract's object[]
+            // parameter.
+            if (Params is object[])
             {
                 Parameters = (object[])Params;
             }

@@ -784,7 +784,7 @@ namespace KNmAbempBD
         }
 
         /// <summary>
-        /// This handler is not subscribed anywhere in the shown code.
+        /// This handler is not subscribed to any channel event.
         /// </summary>
         private void OnChannelFaulted(object sender, EventArgs e)
         {

@@ -95,7 +95,7 @@ namespace KNmAbempBD
         /// This is the session-expired text that is returned to COM callers on timeouts and on
         /// connection failures that are not retried.
         /// </summary>
-        private string Message = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
+        private string SessionExpiredMessage = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
         /// <summary>
         /// This holds the input from the last login. InicializaServer replays it when it
         /// reconnects.
@@ -165,7 +165,7 @@ namespace KNmAbempBD
             {
                 // A timeout is not retried: the first attempt may have reached the server, and
                 // sending the update again could apply it twice.
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -286,7 +286,7 @@ namespace KNmAbempBD
             {
                 // Unlike AS_GetRecords, a timeout here is not retried. It is reported with the
                 // session-expired message instead of the exception text.
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -317,7 +317,7 @@ namespace KNmAbempBD
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -350,7 +350,7 @@ namespace KNmAbempBD
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -387,7 +387,7 @@ namespace KNmAbempBD
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -420,7 +420,7 @@ namespace KNmAbempBD
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -534,11 +534,11 @@ namespace KNmAbempBD
             {
                 // Generic is not retried after a connection failure. The caller gets the
                 // session-expired message and must log in again itself.
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + Message);
+                throw new COMException(ex.GetType().FullName + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -564,11 +564,11 @@ namespace KNmAbempBD
             {
                 // No reconnect is attempted. The type name and the session-expired text are joined
                 // by two spaces.
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
 
             }
             catch (System.Exception ex)
@@ -593,11 +593,11 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -630,11 +630,11 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
 
             }
             catch (System.Exception ex)
@@ -672,11 +672,11 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
 
             }
             catch (System.Exception ex)
@@ -703,11 +703,11 @@ namespace KNmAbempBD
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
@@ -752,7 +752,7 @@ namespace KNmAbempBD
             }
             catch (TimeoutException ex)
             {
-                throw new COMException(ex.GetType().FullName + "  " + Message);
+                throw new COMException(ex.GetType().FullName + "  " + SessionExpiredMessage);
             }
             catch (System.Exception ex)
             {
